@@ -1,0 +1,12 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ShowCoin : MonoBehaviour {
+
+	public void Start() {
+		// Adds this run's coins to the saved total once per scene load.
+		var c = (PlayerPrefs.GetFloat("Coincollect") + coin.coinc);
+		PlayerPrefs.SetFloat("Coincollect",c);
+		PlayerPrefs.Save();
+	}
+	}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bulletamt : MonoBehaviour {
+	
+	public static string bulletcost;
+	
+	public void Start() {
+		// Use this for initialization
+	}
+	
+	// Update is called once per frame
+	public void Update() {
+		((TextMesh)GetComponent(typeof(TextMesh))).text =  "" + bulletcost;
+	}
+	}

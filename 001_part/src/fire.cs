@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class fire : MonoBehaviour {
+/// <summary>
+/// Lowered to -60 during boost and reset to -50 on Start.
+/// </summary>
+public static int zobispd=-50;
+
+public void Start()
+{
+
+ zobispd=-50;
+}
+
+public void Update () 
+{
+           // Like Enymy, X and Y follow the current position; only Z is the chosen speed.
+           rigidbody.velocity=new Vector3(transform.position.x, transform.position.y, zobispd);
+
+}
+}

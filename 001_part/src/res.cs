@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class res : MonoBehaviour {
+
+public void OnMouseDown() {
+
+  // Reloads the game scene to restart it.
+  Application.LoadLevel("motocar");
+		
+     }
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class rocketamt : MonoBehaviour
+{
+	[NonSerialized] static public System.String rocketcost;
+
+
+
+	public virtual void Start ()
+	{
+	}
+
+
+
+	/// <summary>
+	/// Copies the static rocketcost into this TextMesh every frame. rocketpwrpurchase is the only
+	/// writer shown.
+	/// </summary>
+	public virtual void Update ()
+	{
+		((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(String.Empty, rocketcost);
+	}
+
+
+
+	public virtual void Main ()
+	{
+	}
+}

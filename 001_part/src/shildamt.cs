@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Copies the static shildcost into this TextMesh every frame. shildpwrpurchase is the only writer
+/// shown.
+/// </summary>
+[Serializable]
+public class shildamt : MonoBehaviour
+{
+	[NonSerialized] static public System.String shildcost;
+
+
+
+	public virtual void Start ()
+	{
+	}
+
+
+
+	public virtual void Update ()
+	{
+		((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(String.Empty, shildcost);
+	}
+
+
+
+	public virtual void Main ()
+	{
+	}
+}

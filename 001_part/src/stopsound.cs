@@ -1,0 +1,87 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Mute toggle. A Volume of 1 or 0 is saved under "vol" and applied to AudioListener every frame. A
+/// missing key reads as 0.
+/// </summary>
+[Serializable]
+public class stopsound : MonoBehaviour
+{
+	[NonSerialized] static public System.Boolean sound = false;
+	public System.Single Volume;
+	public GameObject bgtexture1;
+
+
+
+	public virtual void Start ()
+	{
+		Volume = PlayerPrefs.GetFloat("vol");
+		System.Single alpha = 0;
+		Color color = bgtexture1.renderer.material.color;
+		color.a = alpha;
+		bgtexture1.renderer.material.color = color;
+	}
+
+
+
+	public virtual void Update ()
+	{
+		AudioListener.volume = Volume;
+		// The button's alpha follows the volume: opaque when sound is on and invisible at 0.
+		System.Single alpha = Volume;
+		Color color = renderer.material.color;
+		color.a = alpha;
+		renderer.material.color = color;
+	}
+
+
+
+	public virtual void OnMouseDown ()
+	{
+		System.Boolean isOn = true;
+		// sound starts false rather than being read from "vol", so the first click after launch
+		// always turns sound on.
+		if (sound == isOn)
+		{
+			sound = false;
+			Volume = 0F;
+			PlayerPrefs.SetFloat("vol", Volume);
+			PlayerPrefs.Save();
+			System.Single alpha = 1F;
+			Color color = bgtexture1.renderer.material.color;
+			color.a = alpha;
+			bgtexture1.renderer.material.color = color;
+		}
+		else if (!sound)
+		{
+			Volume = 1F;
+			sound = true;
+			PlayerPrefs.SetFloat("vol", Volume);
+			PlayerPrefs.Save();
+			System.Single alpha = 0;
+			Color color = bgtexture1.renderer.material.color;
+			color.a = alpha;
+			bgtexture1.renderer.material.color = color;
+		}
+	}
+
+
+
+	/// <summary>
+	/// bgtexture1 is opaque only while a mute press is held. Releasing the press hides it again.
+	/// </summary>
+	public virtual void OnMouseUp ()
+	{
+		System.Single alpha = 0;
+		Color color = bgtexture1.renderer.material.color;
+		color.a = alpha;
+		bgtexture1.renderer.material.color = color;
+	}
+
+
+
+	public virtual void Main ()
+	{
+	}
+}

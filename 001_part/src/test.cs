@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class test : MonoBehaviour
+{
+	[NonSerialized] static public System.Single speed = 3;
+	private System.Single temp;
+
+
+
+	public virtual void Start ()
+	{
+	}
+
+
+
+	public virtual void Update ()
+	{
+		// Scrolls at speed units per second. With speed 3, the offset after two seconds is 0, -6.
+		temp += speed * Time.deltaTime;
+		renderer.material.mainTextureOffset = new Vector2(0, -temp);
+	}
+
+
+
+	public virtual void Main ()
+	{
+	}
+}

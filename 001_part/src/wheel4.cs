@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class wheel4 : MonoBehaviour {
+
+	public bool WheelSpinning;
+	public int WheelSpeed = 3;
+	
+	public void Start()
+	{
+		WheelSpinning =true;
+	}
+	
+	public void Update () {
+		bool tem = true;
+		// Turns WheelSpeed degrees per frame about Y.
+		if(WheelSpinning==tem)
+		transform.Rotate(0,WheelSpeed,0);
+	}
+}
