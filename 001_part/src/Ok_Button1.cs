@@ -22,9 +22,9 @@ public class Ok_Button1 : MonoBehaviour {
 	public void OnMouseUp()
 	{
 		// One OK closes the shortage messages from all three upgrade shops.
-		shildpwrpurchase.shwtxt=false;
+		shildpwrpurchase.ShowDiamondText=false;
 		
-		rocketpwrpurchase.shwtxt1=false;
+		rocketpwrpurchase.ShowDiamondText=false;
 		
 		bulletpwrpurchase.ShowBulletText=false;
 		print("jjjjj");

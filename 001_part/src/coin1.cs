@@ -10,7 +10,7 @@ public GameObject spark;
 public void OnTriggerEnter( Collider col ){
 	if(col.gameObject.name == "bwall")Destroy(this.gameObject);
 	if(col.gameObject.name == "car"){
-		CoinTally.coinc +=1;
+		coin.coinc +=1;
 		this.audio.clip = sound1;
 		this.audio.Play();
 		GameObject.Instantiate(spark, this.transform.position, this.transform.rotation);

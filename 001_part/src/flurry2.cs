@@ -5,7 +5,7 @@ public class flurry2 : MonoBehaviour {
 	
 	private string eventname;
 	private float attempt;
-	private string levelattempt;
+	private string levelattempt = "levelattempt";
 	private float levelattemptname;
 	
 	public void Start()// Use this for initialization

@@ -56,6 +56,8 @@ public class purchasecar50 : MonoBehaviour
 		}
 		if (Car1done.Car1Clicked == isOn)
 		{
+			Car1done.Car1Clicked = false;
+			show = false;
 			// The 3000 here must match the price checked in OnMouseDown.
 			System.Single coins = PlayerPrefs.GetFloat("Coincollect") - 3000;
 			PlayerPrefs.SetFloat("Coincollect", coins);

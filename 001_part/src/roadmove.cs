@@ -17,8 +17,8 @@ public void Update () {
 		}
 		
 		// 1 is the boost speed, 2 the normal one.
-		if(speed==1) dir.z=-80;
-		if(speed==2) dir.z=-30;
+		if(citymove.speed2==1) dir.z=-80;
+		if(citymove.speed2==2) dir.z=-30;
 
 }
 }

@@ -8,7 +8,7 @@ public class tildcar : MonoBehaviour {
 	public int distance;
 	public static bool tildon = true;
 	
-	public void start()// Use this for initialization
+	public void Start()// Use this for initialization
 	{
 		distance =0;
 	}

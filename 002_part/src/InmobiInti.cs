@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class InmobiInti : MonoBehaviour
 {
+		public string appId;
+
 		// Use this for initialization
 		public InmobiInti ()
 		{
