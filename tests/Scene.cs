@@ -12,11 +12,13 @@ public abstract class Scene
 	protected Scene() { Host.Reset(); Debug.output = TextWriter.Null; }
 
 	// A script on its own object, with sound and a renderer, and a fresh object or animator in each Inspector field.
-	protected static T Make<T>(params Type[] more) where T : Component
+	protected static T Make<T>(params Type[] more) where T : Component => (T)Make(typeof(T), more);
+
+	protected static Component Make(Type type, params Type[] more)
 	{
-		var go = new GameObject(typeof(T).Name, new[] { typeof(T), typeof(AudioSource), typeof(Renderer) }.Concat(more).ToArray());
-		T script = go.GetComponent<T>();
-		foreach (var f in typeof(T).GetFields())
+		var go = new GameObject(type.Name, new[] { type, typeof(AudioSource), typeof(Renderer) }.Concat(more).ToArray());
+		Component script = go.GetComponent(type);
+		foreach (var f in type.GetFields())
 			if (f.FieldType == typeof(GameObject) && f.GetValue(script) == null) f.SetValue(script, new GameObject(f.Name, typeof(Renderer)));
 			else if (f.FieldType == typeof(Animator)) f.SetValue(script, go.AddComponent<Animator>());
 		return script;
