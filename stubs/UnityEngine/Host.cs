@@ -13,7 +13,6 @@ namespace UnityEngine
 		internal static Dictionary<GameObject, float> doomed = new Dictionary<GameObject, float>(ReferenceEqualityComparer.Instance);
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 		public static bool quit;
-		public static int frame;
 
 		// Takes an object out of the scene, to be kept as a prefab that Instantiate copies.
 		public static GameObject Prefab(GameObject go) { scene.Remove(go); return go; }
@@ -24,7 +23,6 @@ namespace UnityEngine
 			doomed.Clear();
 			touching.Clear();
 			quit = false;
-			frame = 0;
 			Time.timeScale = 1;
 			Time.time = 0;
 			Input.held.Clear();
@@ -60,7 +58,6 @@ namespace UnityEngine
 
 		static void Frame()
 		{
-			frame++;
 			Time.time += Time.deltaTime;
 			List<MonoBehaviour> scripts = scene.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 			foreach (MonoBehaviour b in scripts)

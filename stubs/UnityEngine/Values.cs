@@ -21,8 +21,6 @@ namespace UnityEngine
 			float m = (float)Math.Sqrt(sqrMagnitude);
 			this = m > 0 ? this * (1 / m) : zero;
 		}
-
-		public override string ToString() => $"({x}, {y}, {z})";
 	}
 
 	public struct Vector2
