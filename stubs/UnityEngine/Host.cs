@@ -17,6 +17,7 @@ namespace UnityEngine
 		// Takes an object out of the scene, to be kept as a prefab that Instantiate copies.
 		public static GameObject Prefab(GameObject go) { scene.Remove(go); return go; }
 
+		// Empties the scene and puts the engine's and plug-ins' state back as at launch, as between two tests.
 		public static void Reset()
 		{
 			scene.Clear();
