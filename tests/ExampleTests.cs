@@ -8,6 +8,7 @@ public class ExampleTests : Scene
 	[Fact]
 	public void RoadRunCountsEachSecondUntilGameOverOrTimeOut()
 	{
+		tildcar.tildon = true;
 		var output = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(output);
