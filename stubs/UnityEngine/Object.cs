@@ -30,7 +30,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj, float t = 0)
 		{
-			GameObject go = obj as GameObject ?? ((Component)obj).gameObject;
+			var go = (GameObject)obj;
 			if (!Host.doomed.ContainsKey(go) || Host.doomed[go] > Time.time + t) Host.doomed[go] = Time.time + t;
 		}
 
