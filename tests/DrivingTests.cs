@@ -100,6 +100,7 @@ public class DrivingTests : Scene
 		var effect = Make<bsactive>();
 		var enemy = Make<Enymy>(typeof(Rigidbody));
 		var robot = Make<fire>(typeof(Rigidbody));
+		enemy.transform.position = robot.transform.position = new Vector3(1, 1, 30);
 		Input.mouseButton0 = true;
 		Host.Frames(2);
 		Assert.Equal(298, nos.cnt);
@@ -107,8 +108,8 @@ public class DrivingTests : Scene
 		Assert.True(effect.bs.activeSelf && boost.ray.activeSelf);
 		Assert.Equal(1.778f, boost.bar.transform.localScale.x, 3);
 		Host.Frames(1);
-		Assert.Equal(-60, enemy.rigidbody.velocity.z);
-		Assert.Equal(-60, robot.rigidbody.velocity.z);
+		Assert.Equal(new Vector3(0, 0, -60), enemy.rigidbody.velocity);
+		Assert.Equal(new Vector3(0, 0, -60), robot.rigidbody.velocity);
 		nos.cnt = 0;
 		Host.Frames(3);
 		Assert.False(boost.ray.activeSelf);

@@ -131,6 +131,14 @@ public class HazardTests : Scene
 		Assert.False(shield.lifemin);
 		Host.Frames(1);
 		Assert.True(shield.lifemin && !s.shildpower.activeSelf);
+		Make<shieldpwr>();
+		Host.Frames(1);
+		shieldpwr.shildpower1 = true;
+		Host.Frames(2);
+		Assert.False(shield.lifemin);
+		Make<shieldpwr>();
+		Host.Frames(1);
+		Assert.True(shield.lifemin && !s.shildpower.activeSelf);
 	}
 
 	static GameObject Robot(float z)
@@ -210,8 +218,10 @@ public class HazardTests : Scene
 	{
 		var bullet = Make<bulletfire>();
 		var rocket = Make<rocketfire>(typeof(Rigidbody));
+		rocket.transform.position = new Vector3(1, 1, 4);
 		Host.Frames(7);
 		Assert.True(bullet && rocket);
+		Assert.Equal(new Vector3(1, 1, 4 + 7 * 260f / 60), rocket.transform.position);
 		Host.Frames(1);
 		Assert.False(rocket);
 		Host.Frames(3);

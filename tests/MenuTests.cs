@@ -117,6 +117,7 @@ public class MenuTests : Scene
 		stopsound.sound = false;
 		var mute = Make<stopsound>();
 		Host.Frames(1);
+		Assert.Equal(1, AudioListener.volume);
 		Host.Click(mute.gameObject);
 		Assert.Equal(1, PlayerPrefs.GetFloat("vol"));
 		Host.MouseDown(mute.gameObject);

@@ -15,9 +15,8 @@ public void Start()
 
 public void Update () 
 {
-           // X and Y velocity are set from the current position rather than zero, so drift grows
-           // with distance from the origin.
-           rigidbody.velocity=new Vector3(transform.position.x, transform.position.y, speed);
+           // Only the Z velocity is set; X and Y keep the rigidbody's own.
+           rigidbody.velocity=new Vector3(rigidbody.velocity.x, rigidbody.velocity.y, speed);
 
 }
 }

@@ -14,8 +14,8 @@ public void Start()
 
 public void Update () 
 {
-           // Like Enymy, X and Y follow the current position; only Z is the chosen speed.
-           rigidbody.velocity=new Vector3(transform.position.x, transform.position.y, zobispd);
+           // Like Enymy, X and Y keep the rigidbody's own; only Z is the chosen speed.
+           rigidbody.velocity=new Vector3(rigidbody.velocity.x, rigidbody.velocity.y, zobispd);
 
 }
 }

@@ -37,8 +37,8 @@ print("X"+transform.localPosition.x);
 
   // Velocity is scaled by Time.deltaTime, so the speed depends on frame time.
   rigidbody.velocity=new Vector3(-100*Time.deltaTime,
-                           transform.position.y,
-                           transform.position.z); 
+                           rigidbody.velocity.y,
+                           rigidbody.velocity.z); 
      
            carangle-=1.2f;
            
@@ -51,8 +51,8 @@ print("X"+transform.localPosition.x);
      {
          
   rigidbody.velocity=new Vector3(100*Time.deltaTime,
-                           transform.position.y,                        
-                           transform.position.z);
+                           rigidbody.velocity.y,                        
+                           rigidbody.velocity.z);
      
        carangle+=1.2f;
        

@@ -99,8 +99,8 @@ public void CreateObstacle()
 			// Only spawns a robot when none is flagged, and counts it toward the shot limits.
 			if(carmove.zombion==false)
 			{
-			 // The int Range(-1,1) gives only -1 or 0.
-			 Instantiate(robo,new Vector3(Random.Range(-1,1),robo.transform.position.y,robo.transform.position.z),robo.transform.rotation);
+			 // The int Range(-1,2) gives -1, 0 or 1.
+			 Instantiate(robo,new Vector3(Random.Range(-1,2),robo.transform.position.y,robo.transform.position.z),robo.transform.rotation);
 			bulletfire.die+=1;
 			rocketfire.Crashed+=1;
 			}

@@ -20,7 +20,7 @@ public class rocketfire : MonoBehaviour
 	public void Update () {// Update is called once per frame
 	camvibrate.CameraShake=0;
 	// The shake flag is cleared every frame, so camvibrate sees 1 only during the frame of a hit.
-	rigidbody.velocity=new Vector3(transform.position.x,transform.position.y,260);
+	rigidbody.velocity=new Vector3(rigidbody.velocity.x,rigidbody.velocity.y,260);
 
 	// Counts frames, not seconds: the rocket is removed on the eighth frame.
 	tim+=1;

@@ -33,9 +33,10 @@ public class shield : MonoBehaviour {
 			}}
 		else 
 		{
-			// When there is no shield power, the frame count restarts so the next pickup runs a
-			// full period.
+			// When there is no shield power, life loss returns and the frame count restarts so the
+			// next pickup runs a full period.
 			shildpower.SetActive(false);
+			lifemin=true;
 			cnt=0;
 		}
 	}

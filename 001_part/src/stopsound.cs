@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Mute toggle. A Volume of 1 or 0 is saved under "vol" and applied to AudioListener every frame. A
-/// missing key reads as 0.
+/// missing key reads as 1.
 /// </summary>
 [Serializable]
 public class stopsound : MonoBehaviour
@@ -16,7 +16,7 @@ public class stopsound : MonoBehaviour
 
 	public virtual void Start ()
 	{
-		Volume = PlayerPrefs.GetFloat("vol");
+		Volume = PlayerPrefs.GetFloat("vol", 1);
 		System.Single alpha = 0;
 		Color color = bgtexture1.renderer.material.color;
 		color.a = alpha;

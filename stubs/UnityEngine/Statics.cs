@@ -54,7 +54,7 @@ namespace UnityEngine
 			return values;
 		}
 
-		public static float GetFloat(string key) => Values().TryGetValue(key, out object v) && v is float f ? f : 0;
+		public static float GetFloat(string key, float defaultValue = 0) => Values().TryGetValue(key, out object v) && v is float f ? f : defaultValue;
 		public static int GetInt(string key) => Values().TryGetValue(key, out object v) && v is int i ? i : 0;
 		public static void SetFloat(string key, float value) => Values()[key] = value;
 		public static void SetInt(string key, int value) => Values()[key] = value;
