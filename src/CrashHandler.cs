@@ -16,10 +16,9 @@ screencall = 0;
 
 public void Update () {
 
-     bool tru =true;
       // Clears the shake each frame so a hit shakes for one frame only.
       camvibrate.CameraShake=0;
-  	if(screentimer==tru)
+  	if(screentimer)
   	{
        screencall++;
       // Counts frames, not seconds, because Update still runs after the time scale is 0.
@@ -33,7 +32,6 @@ public void Update () {
 
 public void OnTriggerEnter(Collider col)
 {
-    bool tru=true;
    	if (col.gameObject.name=="bwall")
    {
  	Destroy(gameObject);
@@ -48,7 +46,7 @@ public void OnTriggerEnter(Collider col)
    		 
    		
    		// Life is lost only while shield.lifemin is true.
-   		if(shield.lifemin==tru)health.life--;
+   		if(shield.lifemin)health.life--;
    		if(health.life<=0)
    		{
    		screentimer=true;

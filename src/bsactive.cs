@@ -15,9 +15,8 @@ powerupon=false;
 
 public void Update () 
 {   
-bool boo=true;
  // Mirrors the static flag onto the object every frame; whichever code set the flag last wins.
- if(powerupon==boo)bs.SetActive(true);
+ if(powerupon)bs.SetActive(true);
 if (powerupon==false)bs.SetActive(false);
  }
 }

@@ -61,11 +61,10 @@ public class bulletpwrpurchase : MonoBehaviour {
 	
 	public void Update() {
 		
-		bool tem = true;
 		
-		if(purchaseno2.purno3==tem) confirmscr3.SetActive(false);
+		if(purchaseno2.purno3) confirmscr3.SetActive(false);
 		
-		if(view3==tem) confirmscr3.SetActive(true);
+		if(view3) confirmscr3.SetActive(true);
 		
 		// The shortage text stays visible until Ok_Button1 clears ShowBulletText.
 		if(ShowBulletText == false)
@@ -116,7 +115,7 @@ public class bulletpwrpurchase : MonoBehaviour {
 		}
 		
 		// The confirm flag is cleared at once so a purchase is charged only one time.
-		if(purchaseyes2.purdone3 ==tem)
+		if(purchaseyes2.purdone3)
 		{
 			confirmscr3.SetActive(false);
 			purchaseyes2.purdone3 = false;

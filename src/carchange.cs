@@ -13,7 +13,6 @@ public class carchange: MonoBehaviour {
 	
 	
 	public void Update () {// Update is called once per frame
-	bool tem = true;
 	
 	// Car 1 is free, so the next button always shows.
 	if(carno==1)
@@ -36,7 +35,7 @@ public class carchange: MonoBehaviour {
 		doller50.SetActive(true);
 		nextbutton.SetActive(false);
 		
-		if(purchasecar50.buttonon1 ==tem)
+		if(purchasecar50.buttonon1)
 		{
 			doller50.SetActive(false);
 			nextbutton.SetActive(true);
@@ -53,7 +52,7 @@ public class carchange: MonoBehaviour {
 		doller50.SetActive(false);
 		nextbutton.SetActive(false);
 		
-		if(purchasecar.buttonon ==tem)
+		if(purchasecar.buttonon)
 		{
 			doller.SetActive(false);
 			nextbutton.SetActive(true);

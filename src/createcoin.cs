@@ -21,11 +21,10 @@ gameon=true;
 /// passes timelimit.
 /// </summary>
 public void Update () {
-bool boo =true;
 timespeed+=1;
 		
 		
-if(gameon==boo)
+if(gameon)
 {  
 if(timespeed>5)
 {

@@ -20,11 +20,10 @@ public void Start ()
 }
 public void Update () 
 {
-bool boo=true;
 // Fires only while the bullet power-up is held and a shot is requested.
-if(bulletlow.bulletlw==boo)
+if(bulletlow.bulletlw)
 {
-if(shoot==boo)
+if(shoot)
 {
 // Allows shots only while die is at most 4; beyond that the power-up is cleared.
 if(bulletfire.die<=4)

@@ -18,11 +18,10 @@ shoot1=false;
 
 public void Update () 
 {
-bool boo=true;
 // Rocket version of firebullet, gated by rocketlow and rocketfire.Crashed.
-if(rocketlow.rocketlw==boo)
+if(rocketlow.rocketlw)
 {
-if(shoot1==boo)
+if(shoot1)
 {
 if(rocketfire.Crashed<=4)
 {

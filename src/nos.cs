@@ -23,8 +23,7 @@ noseffect=true;
 
 public void Update () 
 {
-bool boo=true;
-if(noseffect==boo)
+if(noseffect)
 {
 if(Input.GetMouseButton(0))
 {

@@ -26,15 +26,14 @@ public class purchasecar : MonoBehaviour {
 	
 	
 	public void Update () {	// Update is called once per frame
-		bool tem = true;
 		if(!moredim1)PurchaseDimmer.SetActive(false);
-		if(moredim1==tem)PurchaseDimmer.SetActive(true);
+		if(moredim1)PurchaseDimmer.SetActive(true);
 		
 		if(!show1)conf1.SetActive(false);
-		if(show1==tem)conf1.SetActive(true);
+		if(show1)conf1.SetActive(true);
 		
 		// Confirm charges 5000, then stores the marker so the car stays unlocked.
-		if(Car2done.Car2Clicked==tem)
+		if(Car2done.Car2Clicked)
 		{
 			Car2done.Car2Clicked=false;
 			show1=false;
@@ -47,7 +46,7 @@ public class purchasecar : MonoBehaviour {
 			buttonon=true;
 		conf1.SetActive(false);}
 		
-		if(car2cancel.Car2CancelClicked==tem)
+		if(car2cancel.Car2CancelClicked)
 		{
 			car2cancel.Car2CancelClicked=false;
 			show1=false;

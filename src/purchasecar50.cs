@@ -35,14 +35,13 @@ public class purchasecar50 : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		System.Boolean isOn = true;
 		// Update mirrors moredim and show onto the two panels every frame, so other code only
 		// needs to set the flags.
 		if(!moredim)
 		{
 			NoMoneyPanel.SetActive(false);
 		}
-		if (moredim == isOn)
+		if (moredim)
 		{
 			NoMoneyPanel.SetActive(true);
 		}
@@ -50,11 +49,11 @@ public class purchasecar50 : MonoBehaviour
 		{
 			conf.SetActive(false);
 		}
-		if (show == isOn)
+		if (show)
 		{
 			conf.SetActive(true);
 		}
-		if (Car1done.Car1Clicked == isOn)
+		if (Car1done.Car1Clicked)
 		{
 			Car1done.Car1Clicked = false;
 			show = false;
@@ -68,7 +67,7 @@ public class purchasecar50 : MonoBehaviour
 			buttonon1 = true;
 			conf.SetActive(false);
 		}
-		if (car1cancel.Car1CancelClicked == isOn)
+		if (car1cancel.Car1CancelClicked)
 		{
 			car1cancel.Car1CancelClicked = false;
 			show = false;

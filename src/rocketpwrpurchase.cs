@@ -61,12 +61,11 @@ public class rocketpwrpurchase : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		System.Boolean isOn = true;
-		if (purchaseno1.purno1 == isOn)
+		if (purchaseno1.purno1)
 		{
 			confirmscr1.SetActive(false);
 		}
-		if (view1 == isOn)
+		if (view1)
 		{
 			confirmscr1.SetActive(true);
 		}
@@ -117,7 +116,7 @@ public class rocketpwrpurchase : MonoBehaviour
 		}
 		// This runs on the frame after purchaseyes1 raises rocketcnt. Count 1 means level 1 was
 		// just confirmed and costs 100. Count 4 costs 1500.
-		if (purchaseyes1.purdone1 == isOn)
+		if (purchaseyes1.purdone1)
 		{
 			confirmscr1.SetActive(false);
 			purchaseyes1.purdone1 = false;

@@ -16,8 +16,7 @@ public class shield : MonoBehaviour {
 	// Update is called once per frame
 	public void Update()
 	{
-		bool tem = true;
-		if(shieldpwr.shildpower1==tem)
+		if(shieldpwr.shildpower1)
 		{
 			cnt++;
 			// The shield shows from frame 2 to frame 589 after pickup, then lifemin turns back on.

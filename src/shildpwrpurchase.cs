@@ -61,12 +61,11 @@ public class shildpwrpurchase : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		System.Boolean isOn = true;
-		if (purchaseno.purno == isOn)
+		if (purchaseno.purno)
 		{
 			confirmscr.SetActive(false);
 		}
-		if (view == isOn)
+		if (view)
 		{
 			confirmscr.SetActive(true);
 		}
@@ -127,7 +126,7 @@ public class shildpwrpurchase : MonoBehaviour
 		}
 		// This runs on the frame after purchaseyes raises ShieldCount. Count 2 means level 2 was
 		// just confirmed and costs 400.
-		if (purchaseyes.purdone == isOn)
+		if (purchaseyes.purdone)
 		{
 			confirmscr.SetActive(false);
 			purchaseyes.purdone = false;

@@ -57,13 +57,12 @@ public class sound : MonoBehaviour {
 
 	public void OnMouseDown()
 	{
-		bool tem = true;
 		soundCount = sndon + PlayerPrefs.GetInt("sndon");
 		PlayerPrefs.SetInt("sndon",soundCount);
 		PlayerPrefs.Save();
 
 		// soundon is false after each Start, so the first tap always sets volume 1.
-		if(soundon == tem)
+		if(soundon)
 		{
 			volume = 0;
 			PlayerPrefs.SetFloat("volumeintt",volume);

@@ -39,10 +39,9 @@ public class stopsound : MonoBehaviour
 
 	public virtual void OnMouseDown ()
 	{
-		System.Boolean isOn = true;
 		// sound starts false rather than being read from "vol", so the first click after launch
 		// always turns sound on.
-		if (sound == isOn)
+		if (sound)
 		{
 			sound = false;
 			Volume = 0F;

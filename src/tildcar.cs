@@ -15,8 +15,7 @@ public class tildcar : MonoBehaviour {
 	
 	
 	public void Update () {// Update is called once per frame
-		bool tem = true;
-		if(tildon==tem)
+		if(tildon)
 		{
 		distance++;
 		// One distance point per 7 frames while tilt steering is on.

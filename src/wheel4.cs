@@ -12,9 +12,8 @@ public class wheel4 : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool tem = true;
 		// Turns WheelSpeed degrees per frame about Y.
-		if(WheelSpinning==tem)
+		if(WheelSpinning)
 		transform.Rotate(0,WheelSpeed,0);
 	}
 }

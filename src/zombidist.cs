@@ -19,7 +19,6 @@ public class zombidist : MonoBehaviour {
 
 
 	public void Update () {// Update is called once per frame
-	bool tem = true;
 	
 		// Runs only if the car existed at Start; the car is looked up again each frame.
 		if(other)
@@ -27,7 +26,7 @@ public class zombidist : MonoBehaviour {
 		other = GameObject.Find("car");
 		oth = (Transform)other.GetComponent(typeof(Transform));
 		dist = Vector3.Distance(oth.position,transform.position);
-		if(distcheck==tem)
+		if(distcheck)
 		{
 			// Within 30 units both guns fire; a distance of exactly 0 counts as out of range.
 			if(dist>0 && dist<30)
