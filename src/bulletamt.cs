@@ -11,6 +11,6 @@ public class bulletamt : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update() {
-		((TextMesh)GetComponent(typeof(TextMesh))).text =  "" + bulletcost;
+		GetComponent<TextMesh>().text =  "" + bulletcost;
 	}
 	}

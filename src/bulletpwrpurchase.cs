@@ -130,7 +130,7 @@ public class bulletpwrpurchase : MonoBehaviour {
 					var m = PlayerPrefs.GetFloat("Coincollect") - 100;
 					PlayerPrefs.SetFloat("Coincollect",m);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("bu1",(float)bulletcnt);
+					PlayerPrefs.SetFloat("bu1",bulletcnt);
 					PlayerPrefs.Save();
 				}
 				else
@@ -147,7 +147,7 @@ public class bulletpwrpurchase : MonoBehaviour {
 					var m1 = PlayerPrefs.GetFloat("Coincollect") - 400;
 					PlayerPrefs.SetFloat("Coincollect",m1);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("bu1",(float)bulletcnt);
+					PlayerPrefs.SetFloat("bu1",bulletcnt);
 					PlayerPrefs.Save();
 				}
 				else
@@ -164,7 +164,7 @@ public class bulletpwrpurchase : MonoBehaviour {
 					var m2 = PlayerPrefs.GetFloat("Coincollect") - 800;
 					PlayerPrefs.SetFloat("Coincollect",m2);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("bu1",(float)bulletcnt);
+					PlayerPrefs.SetFloat("bu1",bulletcnt);
 					PlayerPrefs.Save();
 				}
 				else
@@ -181,7 +181,7 @@ public class bulletpwrpurchase : MonoBehaviour {
 					var m3 = PlayerPrefs.GetFloat("Coincollect") - 1500;
 					PlayerPrefs.SetFloat("Coincollect",m3);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("bu1",(float)bulletcnt);
+					PlayerPrefs.SetFloat("bu1",bulletcnt);
 					PlayerPrefs.Save();
 				}
 				else

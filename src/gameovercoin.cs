@@ -4,6 +4,6 @@ using UnityEngine;
 public class gameovercoin : MonoBehaviour {
 	
 	public void Update() {
-		((TextMesh)GetComponent(typeof(TextMesh))).text = "          " + PlayerPrefs.GetFloat("Coincollect");
+		GetComponent<TextMesh>().text = "          " + PlayerPrefs.GetFloat("Coincollect");
 	}
 	}

@@ -40,7 +40,7 @@ public class purchasecar : MonoBehaviour {
 			var ss = PlayerPrefs.GetFloat("Coincollect")-5000;
 			PlayerPrefs.SetFloat("Coincollect",ss);
 			PlayerPrefs.Save();
-			PlayerPrefs.SetFloat("purchacedone",(float)1561);
+			PlayerPrefs.SetFloat("purchacedone",1561);
 			PlayerPrefs.Save();
 			Debug.Log("prefs"+PlayerPrefs.GetFloat("purchacedone"));
 			buttonon=true;

@@ -21,7 +21,7 @@ public class rocketamt : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(String.Empty, rocketcost);
+		GetComponent<TextMesh>().text = RuntimeServices.op_Addition(String.Empty, rocketcost);
 	}
 
 

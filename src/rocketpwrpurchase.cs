@@ -40,7 +40,7 @@ public class rocketpwrpurchase : MonoBehaviour
 		confirmscr1.SetActive(false);
 		ShowDiamondText = false;
 		// A missing key reads as 0, so a new player starts with no levels.
-		rocketcnt = ((System.Int32)PlayerPrefs.GetFloat("ro11"));
+		rocketcnt = (int)PlayerPrefs.GetFloat("ro11");
 		dimond1.SetActive(true);
 		// Start shows the level-0 price and all slots empty. From the first frame, Update repaints
 		// the display for the saved count.
@@ -132,7 +132,7 @@ public class rocketpwrpurchase : MonoBehaviour
 					PlayerPrefs.Save();
 					// The level is saved only after the coins are taken. Example: 500 coins at
 					// count 2 leaves 100 coins and stores 2.
-					PlayerPrefs.SetFloat("ro11", ((System.Single)rocketcnt));
+					PlayerPrefs.SetFloat("ro11", rocketcnt);
 					PlayerPrefs.Save();
 				}
 				else
@@ -148,7 +148,7 @@ public class rocketpwrpurchase : MonoBehaviour
 					System.Single coins = PlayerPrefs.GetFloat("Coincollect") - 400;
 					PlayerPrefs.SetFloat("Coincollect", coins);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("ro11", ((System.Single)rocketcnt));
+					PlayerPrefs.SetFloat("ro11", rocketcnt);
 					PlayerPrefs.Save();
 				}
 				else
@@ -164,7 +164,7 @@ public class rocketpwrpurchase : MonoBehaviour
 					System.Single coins = PlayerPrefs.GetFloat("Coincollect") - 800;
 					PlayerPrefs.SetFloat("Coincollect", coins);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("ro11", ((System.Single)rocketcnt));
+					PlayerPrefs.SetFloat("ro11", rocketcnt);
 					PlayerPrefs.Save();
 				}
 				else
@@ -180,7 +180,7 @@ public class rocketpwrpurchase : MonoBehaviour
 					System.Single coins = PlayerPrefs.GetFloat("Coincollect") - 1500;
 					PlayerPrefs.SetFloat("Coincollect", coins);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("ro11", ((System.Single)rocketcnt));
+					PlayerPrefs.SetFloat("ro11", rocketcnt);
 					PlayerPrefs.Save();
 				}
 				else

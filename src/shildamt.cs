@@ -21,7 +21,7 @@ public class shildamt : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		((TextMesh)GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(String.Empty, shildcost);
+		GetComponent<TextMesh>().text = RuntimeServices.op_Addition(String.Empty, shildcost);
 	}
 
 

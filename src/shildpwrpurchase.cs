@@ -41,7 +41,7 @@ public class shildpwrpurchase : MonoBehaviour
 		view = false;
 		confirmscr.SetActive(false);
 		// A missing key reads as 0, so a new player starts with no levels.
-		ShieldCount = ((System.Int32)PlayerPrefs.GetFloat("done11"));
+		ShieldCount = (int)PlayerPrefs.GetFloat("done11");
 		// Start shows the level-0 price and all slots empty. From the first frame, Update repaints
 		// the display for the saved count.
 		shildamt.shildcost = " 100";
@@ -142,7 +142,7 @@ public class shildpwrpurchase : MonoBehaviour
 					PlayerPrefs.Save();
 					// The level is saved only after the coins are taken. Example: 1000 coins at
 					// count 3 leaves 200 coins and stores 3.
-					PlayerPrefs.SetFloat("done11", ((System.Single)ShieldCount));
+					PlayerPrefs.SetFloat("done11", ShieldCount);
 					PlayerPrefs.Save();
 				}
 				else
@@ -158,7 +158,7 @@ public class shildpwrpurchase : MonoBehaviour
 					System.Single coins = PlayerPrefs.GetFloat("Coincollect") - 400;
 					PlayerPrefs.SetFloat("Coincollect", coins);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("done11", ((System.Single)ShieldCount));
+					PlayerPrefs.SetFloat("done11", ShieldCount);
 					PlayerPrefs.Save();
 				}
 				else
@@ -174,7 +174,7 @@ public class shildpwrpurchase : MonoBehaviour
 					System.Single coins = PlayerPrefs.GetFloat("Coincollect") - 800;
 					PlayerPrefs.SetFloat("Coincollect", coins);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("done11", ((System.Single)ShieldCount));
+					PlayerPrefs.SetFloat("done11", ShieldCount);
 					PlayerPrefs.Save();
 				}
 				else
@@ -190,7 +190,7 @@ public class shildpwrpurchase : MonoBehaviour
 					System.Single coins = PlayerPrefs.GetFloat("Coincollect") - 1500;
 					PlayerPrefs.SetFloat("Coincollect", coins);
 					PlayerPrefs.Save();
-					PlayerPrefs.SetFloat("done11", ((System.Single)ShieldCount));
+					PlayerPrefs.SetFloat("done11", ShieldCount);
 					PlayerPrefs.Save();
 				}
 				else

@@ -13,7 +13,7 @@ public class zombidist : MonoBehaviour {
 	{
 		distcheck =true;
 		other = GameObject.Find("car");
-		oth = (Transform)other.GetComponent(typeof(Transform));
+		oth = other.GetComponent<Transform>();
 		carmove.zombion=true;
 	}
 
@@ -24,7 +24,7 @@ public class zombidist : MonoBehaviour {
 		if(other)
 		{
 		other = GameObject.Find("car");
-		oth = (Transform)other.GetComponent(typeof(Transform));
+		oth = other.GetComponent<Transform>();
 		dist = Vector3.Distance(oth.position,transform.position);
 		if(distcheck)
 		{

@@ -95,7 +95,6 @@ namespace UnityEngine
 
 		internal virtual Component Copy() => (Component)MemberwiseClone();
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
-		public Component GetComponent(Type t) => gameObject.GetComponent(t);
 		public Transform transform => gameObject.transform;
 		public Renderer renderer => gameObject.renderer;
 		public Collider collider => gameObject.collider;
