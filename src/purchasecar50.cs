@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Car purchase button priced at 3000 coins. A value of 411 saved under "purchacedone1" marks the
@@ -63,7 +62,7 @@ public class purchasecar50 : MonoBehaviour
 			PlayerPrefs.Save();
 			PlayerPrefs.SetFloat("purchacedone1", 411);
 			PlayerPrefs.Save();
-			Debug.Log(RuntimeServices.op_Addition("prefs", PlayerPrefs.GetFloat("purchacedone1")));
+			Debug.Log("prefs" + PlayerPrefs.GetFloat("purchacedone1"));
 			buttonon1 = true;
 			conf.SetActive(false);
 		}

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Cancel button of the shield confirm dialog. The sound plays on press and the flags are set on

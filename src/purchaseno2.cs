@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Cancel button for the dialog driven by bulletpwrpurchase.view3. The sound plays on press and the

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Confirm button of the shield dialog. The sound plays on press and the purchase is signalled on
@@ -23,7 +22,7 @@ public class purchaseyes : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		print(RuntimeServices.op_Addition("+++++++++++++", shildpwrpurchase.ShieldCount));
+		print("+++++++++++++" + shildpwrpurchase.ShieldCount);
 	}
 
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Confirm button of the rocket dialog. The sound plays on press and the purchase is signalled on
@@ -23,7 +22,7 @@ public class purchaseyes1 : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		print(RuntimeServices.op_Addition("******", rocketpwrpurchase.rocketcnt));
+		print("******" + rocketpwrpurchase.rocketcnt);
 	}
 
 

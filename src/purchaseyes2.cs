@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Confirm button of the dialog driven by bulletpwrpurchase.view3. The sound plays on press and the
@@ -23,7 +22,7 @@ public class purchaseyes2 : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		print(RuntimeServices.op_Addition("************", bulletpwrpurchase.bulletcnt));
+		print("************" + bulletpwrpurchase.bulletcnt);
 	}
 
 

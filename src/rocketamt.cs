@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class rocketamt : MonoBehaviour
@@ -21,7 +20,7 @@ public class rocketamt : MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		GetComponent<TextMesh>().text = RuntimeServices.op_Addition(String.Empty, rocketcost);
+		GetComponent<TextMesh>().text = "" + rocketcost;
 	}
 
 

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Rocket upgrade button with four levels. rocketcnt counts the levels bought and is saved as a

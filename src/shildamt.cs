@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Copies the static shildcost into this TextMesh every frame. shildpwrpurchase is the only writer
@@ -21,7 +20,7 @@ public class shildamt : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		GetComponent<TextMesh>().text = RuntimeServices.op_Addition(String.Empty, shildcost);
+		GetComponent<TextMesh>().text = "" + shildcost;
 	}
 
 

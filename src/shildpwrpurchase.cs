@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Shield upgrade button with four levels. ShieldCount counts the levels bought and is saved as a
