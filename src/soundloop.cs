@@ -20,8 +20,8 @@ public class soundloop : MonoBehaviour
 		tim0 = 0;
 		tim1 = 0;
 		tim2 = 0;
-		// -1 is SleepTimeout.NeverSleep, which keeps the screen from dimming.
-		Screen.sleepTimeout = (-1);
+		// Keeps the screen from dimming.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 
