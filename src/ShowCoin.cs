@@ -5,8 +5,8 @@ public class ShowCoin : MonoBehaviour {
 
 	public void Start() {
 		// Adds this run's coins to the saved total once per scene load.
-		var c = (PlayerPrefs.GetFloat("Coincollect") + coin.coinc);
-		PlayerPrefs.SetFloat("Coincollect",c);
+		var coins = PlayerPrefs.GetFloat("Coincollect") + coin.coinc;
+		PlayerPrefs.SetFloat("Coincollect",coins);
 		PlayerPrefs.Save();
 	}
 	}

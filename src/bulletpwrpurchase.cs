@@ -127,8 +127,8 @@ public class bulletpwrpurchase : MonoBehaviour {
 				// changed since the tap.
 				if(!(PlayerPrefs.GetFloat("Coincollect")<100))
 				{
-					var m = PlayerPrefs.GetFloat("Coincollect") - 100;
-					PlayerPrefs.SetFloat("Coincollect",m);
+					var coins = PlayerPrefs.GetFloat("Coincollect") - 100;
+					PlayerPrefs.SetFloat("Coincollect",coins);
 					PlayerPrefs.Save();
 					PlayerPrefs.SetFloat("bu1",bulletcnt);
 					PlayerPrefs.Save();
@@ -144,8 +144,8 @@ public class bulletpwrpurchase : MonoBehaviour {
 			{
 				if(!(PlayerPrefs.GetFloat("Coincollect") <400))
 				{
-					var m1 = PlayerPrefs.GetFloat("Coincollect") - 400;
-					PlayerPrefs.SetFloat("Coincollect",m1);
+					var coins = PlayerPrefs.GetFloat("Coincollect") - 400;
+					PlayerPrefs.SetFloat("Coincollect",coins);
 					PlayerPrefs.Save();
 					PlayerPrefs.SetFloat("bu1",bulletcnt);
 					PlayerPrefs.Save();
@@ -161,8 +161,8 @@ public class bulletpwrpurchase : MonoBehaviour {
 			{
 				if(!(PlayerPrefs.GetFloat("Coincollect") <800))
 				{
-					var m2 = PlayerPrefs.GetFloat("Coincollect") - 800;
-					PlayerPrefs.SetFloat("Coincollect",m2);
+					var coins = PlayerPrefs.GetFloat("Coincollect") - 800;
+					PlayerPrefs.SetFloat("Coincollect",coins);
 					PlayerPrefs.Save();
 					PlayerPrefs.SetFloat("bu1",bulletcnt);
 					PlayerPrefs.Save();
@@ -178,8 +178,8 @@ public class bulletpwrpurchase : MonoBehaviour {
 			{
 				if(!(PlayerPrefs.GetFloat("Coincollect") <1500))
 				{
-					var m3 = PlayerPrefs.GetFloat("Coincollect") - 1500;
-					PlayerPrefs.SetFloat("Coincollect",m3);
+					var coins = PlayerPrefs.GetFloat("Coincollect") - 1500;
+					PlayerPrefs.SetFloat("Coincollect",coins);
 					PlayerPrefs.Save();
 					PlayerPrefs.SetFloat("bu1",bulletcnt);
 					PlayerPrefs.Save();

@@ -14,10 +14,9 @@ public void Update ()
 
 
 
-float aa = 4;
 Vector3 pos = transform.position;
 // Pins the car at z 4 every frame so physics cannot push it along the road.
-pos.z=aa;
+pos.z=4;
 transform.position = pos;
 
 print("X"+transform.localPosition.x);

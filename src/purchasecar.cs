@@ -37,8 +37,8 @@ public class purchasecar : MonoBehaviour {
 		{
 			Car2done.Car2Clicked=false;
 			show1=false;
-			var ss = PlayerPrefs.GetFloat("Coincollect")-5000;
-			PlayerPrefs.SetFloat("Coincollect",ss);
+			var coins = PlayerPrefs.GetFloat("Coincollect")-5000;
+			PlayerPrefs.SetFloat("Coincollect",coins);
 			PlayerPrefs.Save();
 			PlayerPrefs.SetFloat("purchacedone",1561);
 			PlayerPrefs.Save();

@@ -36,14 +36,12 @@ public class sound : MonoBehaviour {
 		// The volume and both icon alphas follow the saved value every frame; the main icon alpha
 		// equals the volume.
 		AudioListener.volume =  PlayerPrefs.GetFloat("volumeintt");
-		var a = PlayerPrefs.GetFloat("volumeintt");
-		var b = renderer.material.color;
-		b.a = a;
-		renderer.material.color = b;
-		var c = fadeAlpha;
-		var d = SecondaryIcon.renderer.material.color;
-		d.a = c;
-		SecondaryIcon.renderer.material.color = d;
+		var color = renderer.material.color;
+		color.a = PlayerPrefs.GetFloat("volumeintt");
+		renderer.material.color = color;
+		var iconColor = SecondaryIcon.renderer.material.color;
+		iconColor.a = fadeAlpha;
+		SecondaryIcon.renderer.material.color = iconColor;
 		// fadeAlpha was applied above, so the secondary icon shows the new value one frame late.
 		if(PlayerPrefs.GetFloat("volumeintt")==0)
 		{

@@ -17,9 +17,8 @@ public class stopsound : MonoBehaviour
 	public virtual void Start ()
 	{
 		Volume = PlayerPrefs.GetFloat("vol", 1);
-		System.Single alpha = 0;
 		Color color = bgtexture1.renderer.material.color;
-		color.a = alpha;
+		color.a = 0;
 		bgtexture1.renderer.material.color = color;
 	}
 
@@ -29,9 +28,8 @@ public class stopsound : MonoBehaviour
 	{
 		AudioListener.volume = Volume;
 		// The button's alpha follows the volume: opaque when sound is on and invisible at 0.
-		System.Single alpha = Volume;
 		Color color = renderer.material.color;
-		color.a = alpha;
+		color.a = Volume;
 		renderer.material.color = color;
 	}
 
@@ -47,9 +45,8 @@ public class stopsound : MonoBehaviour
 			Volume = 0F;
 			PlayerPrefs.SetFloat("vol", Volume);
 			PlayerPrefs.Save();
-			System.Single alpha = 1F;
 			Color color = bgtexture1.renderer.material.color;
-			color.a = alpha;
+			color.a = 1F;
 			bgtexture1.renderer.material.color = color;
 		}
 		else if (!sound)
@@ -58,9 +55,8 @@ public class stopsound : MonoBehaviour
 			sound = true;
 			PlayerPrefs.SetFloat("vol", Volume);
 			PlayerPrefs.Save();
-			System.Single alpha = 0;
 			Color color = bgtexture1.renderer.material.color;
-			color.a = alpha;
+			color.a = 0;
 			bgtexture1.renderer.material.color = color;
 		}
 	}
@@ -72,9 +68,8 @@ public class stopsound : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseUp ()
 	{
-		System.Single alpha = 0;
 		Color color = bgtexture1.renderer.material.color;
-		color.a = alpha;
+		color.a = 0;
 		bgtexture1.renderer.material.color = color;
 	}
 

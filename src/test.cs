@@ -5,7 +5,7 @@ using UnityEngine;
 public class test : MonoBehaviour
 {
 	[NonSerialized] static public System.Single speed = 3;
-	private System.Single temp;
+	private System.Single offset;
 
 
 
@@ -18,8 +18,8 @@ public class test : MonoBehaviour
 	public virtual void Update ()
 	{
 		// Scrolls at speed units per second. With speed 3, the offset after two seconds is 0, -6.
-		temp += speed * Time.deltaTime;
-		renderer.material.mainTextureOffset = new Vector2(0, -temp);
+		offset += speed * Time.deltaTime;
+		renderer.material.mainTextureOffset = new Vector2(0, -offset);
 	}
 
 
