@@ -6,7 +6,7 @@ public class flurry2 : MonoBehaviour {
 	private string eventname;
 	private float attempt;
 	private string levelattempt = "levelattempt";
-	private float levelattemptname;
+	private float levelattemptcount;
 	
 	public void Start()// Use this for initialization
 	{
@@ -17,10 +17,10 @@ public class flurry2 : MonoBehaviour {
 		PlayerPrefs.Save();
 		
 			eventname ="LevelAttempt: ";
-			levelattemptname = PlayerPrefs.GetFloat(levelattempt);
+			levelattemptcount = PlayerPrefs.GetFloat(levelattempt);
 			// Logs the stored count, as a float, to Flurry under "Attempt".
-			FlurryManager.logEvent(eventname,new Boo.Lang.Hash{{"Attempt",levelattemptname}});
-		print("No of attempt:"+levelattemptname);
+			FlurryManager.logEvent(eventname,new Boo.Lang.Hash{{"Attempt",levelattemptcount}});
+		print("No of attempt:"+levelattemptcount);
 	}
 	
 	public void Update ()

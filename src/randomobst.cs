@@ -110,10 +110,10 @@ public void CreateObstacle()
 			
 			{
 			// Places the obstacle in one of three lanes, at x -1.45, -0.1 or 1.1.
-			int speed = Random.Range(0,3);
-			if(speed==0) pos=-1.45f;
-			if(speed==1) pos=-0.1f;
-			if(speed==2) pos=1.1f;
+			int lane = Random.Range(0,3);
+			if(lane==0) pos=-1.45f;
+			if(lane==1) pos=-0.1f;
+			if(lane==2) pos=1.1f;
 			Instantiate(obstacal,new Vector3(pos,obstacal.transform.position.y,obstacal.transform.position.z),obstacal.transform.rotation);
 			}
 			
