@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class InmobiInti : MonoBehaviour
+public class InmobiInti : MonoBehaviour
 {
 		public string appId;
 

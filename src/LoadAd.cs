@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class LoadAd : MonoBehaviour
+public class LoadAd : MonoBehaviour
 {
 		public string appId;
 
